@@ -40,7 +40,7 @@ public class OrthoDocUtils {
     // A bare name or a nonexistent folder is resolved under the project drawing directory, e.g.
     // "A1.dwg" becomes "<ProjectDwgDirectory>\A1.dwg".
     if (string.IsNullOrEmpty(szPathName) || (false == Directory.Exists(szPathName)))
-      strFileName = String.Format("{0}\\{1}", projectPart.ProjectDwgDirectory, strFileName);
+      strFileName = Path.Combine(projectPart.ProjectDwgDirectory, strFileName);
 
     if (false == File.Exists(strFileName))
       return bRet;
