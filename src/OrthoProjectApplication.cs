@@ -18,10 +18,8 @@ public class OrthoProjectApplication : IExtensionApplication {
   /// Only unhooks QuitWillStart; the activation handler is removed on quit or after the UI loads.
   /// </summary>
   public void Terminate() {
-    if (m_bDocumentActivatedHandlerOn) {
-      Application.QuitWillStart -= new System.EventHandler(this.AcadApp_QuitWillStart);
-      m_bDocumentActivatedHandlerOn = false;
-    }
+    Application.QuitWillStart -= new System.EventHandler(this.AcadApp_QuitWillStart);
+    m_bDocumentActivatedHandlerOn = false;
   }
 
   /// <summary>

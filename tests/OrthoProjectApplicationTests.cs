@@ -3,6 +3,7 @@ namespace Autodesk.ZenlaTro.P3dProjectParts.Tests;
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 
 using Autodesk.AutoCAD.ApplicationServices.Core;
 using Autodesk.ZenlaTro.PlantInstance;
@@ -31,5 +32,6 @@ public class OrthoProjectApplicationTests {
 
     Application.Quit();
     plugIn.Terminate();
+    Assert.Null(typeof(Application).GetField("QuitWillStart", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null));
   }
 }
